@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using System.Management;
 using SyncPlus.APP;
 using SyncPlus.APP.classes;
-using SyncPlus.APP.controles;
 using SyncPlus.Properties;
 using System.IO;
 using System.Threading;

@@ -32,7 +32,7 @@ namespace SyncPlus.APP
         public static string _urlAuthNCF = "https://crm.servidor.example/!/sync_auth/";
         public static string _urlLoginCF = "https://sync.servidor.example/!/sync_login/";
         public static string _urlLoginNCF = "https://crm.servidor.example/!/sync_login/";
-        public static string _urlSetupCF = "https://sync.servidor.example/!/sync_setup/";
+        public static string _urlSetupCF = Environment.GetEnvironmentVariable("SYNCPLUS_URL_SETUP") ?? "https://sync.servidor.example/!/sync_setup/";
         public static string _urlSetupNCF = "https://crm.servidor.example/!/sync_setup/";
         public static string _urlConsultaCF = "https://sync.servidor.example/!/sync_consulta/";
         public static string _urlConsultaNCF = "https://crm.servidor.example/!/sync_consulta/";

@@ -150,7 +150,8 @@ namespace SyncPlus.APP.classes
 
         public static void setProgressoLogin(int valor)
         {
-            
+            valor = vMinMax(valor);
+            FormEntrar.progresso.Invoke(new System.Action(() => FormEntrar.progresso.Value = valor));
         }
         /// <summary>
         /// Switching the context's main form decides which window's closing ends the message loop.
