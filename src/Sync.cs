@@ -60,7 +60,7 @@ namespace SyncPlus {
             // The message loop ends when the form held in AppControl.MainForm closes.
             AppControl.MainForm = FormLoader;
 
-            Application.Run(AppControl.MainForm);
+            Application.Run(AppControl);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace SyncPlus.APP
         public static bool _pausado = false;
         public static bool _consultarAgora = false;
         public static int _passoEspera = 500;
-        static bool _cicloAtivo = false;
+        internal static bool _cicloAtivo = false;
 
         // Páginas do serviço
         public static string _urlSuporte = "https://sync.servidor.example/suporte/";
