@@ -342,6 +342,7 @@ namespace SyncPlus
             this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox2.TabIndex = 6;
             this.pictureBox2.TabStop = false;
+            this.pictureBox2.Click += new System.EventHandler(this.btnSitePlanos_Click);
             // 
             // btn_personalizar_conteudo
             // 

@@ -133,8 +133,12 @@ namespace SyncPlus.APP
         /// </summary>
         public static async Task ExecutarConsultasLoop()
         {
+            // Um só ciclo: uma nova entrada apenas pede a consulta imediata ao ciclo em andamento.
             if (_cicloAtivo)
+            {
+                _consultarAgora = true;
                 return;
+            }
 
             _cicloAtivo = true;
             _pausado = false;

@@ -55,9 +55,8 @@ namespace SyncPlus.APP
             Visual.setProgressoLoader(50);
             if (acesso != null && acesso?.status == 1)
             {
-                // Redireciona para tela de conta
-                APP.StatusAcesso = true;
-                Visual.exibirConta();
+                // Confirma a sessão com o servidor antes da tela de conta
+                await CheckAuth();
             }
             else
             {

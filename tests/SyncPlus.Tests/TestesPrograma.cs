@@ -36,6 +36,21 @@ namespace SyncPlus.Tests
         }
 
         [Fact]
+        public void Inicio_ComSessaoGuardada_ConfirmaNoServidor()
+        {
+            Entrar();
+            Executar(() => Auth.Check());
+            Assert.Same(Sync.FormPrincipal, Sync.AppControl.MainForm);
+
+            Auth.acesso.sessao = "encerrada";
+            Executar(() => Auth.Check());
+
+            Assert.IsType<FormEntrar>(Sync.AppControl.MainForm);
+            Assert.False(APP.APP.StatusAcesso);
+            Assert.Null(Data.getUsuario());
+        }
+
+        [Fact]
         public void Entrar_PelaTela_AbreAContaEBaixaOsArquivos()
         {
             Sair();

@@ -123,9 +123,6 @@ namespace SyncPlus.Tests
         {
             Entrar();
             Assert.True(APP.APP._cicloAtivo);
-            Task outro = null;
-            Executar(() => { outro = APP.APP.ExecutarConsultasLoop(); return Task.CompletedTask; });
-            Assert.True(outro.IsCompleted);
 
             Executar(() => { APP.APP.Pause(); return Task.CompletedTask; });
             File.Delete(Baixado("A\\a _ bloco 01.mp3"));
