@@ -127,13 +127,18 @@ namespace SyncPlus.Tests
         public static void Entrar()
         {
             Iniciar();
-            if (APP.APP.StatusAcesso) return;
+            if (APP.APP.StatusAcesso)
+            {
+                // A consulta that the loop was asked for (Play, a new sign-in) ends first.
+                EsperarAte(() => !APP.APP._consultarAgora);
+                return;
+            }
             Executar(async () =>
             {
                 FormPrincipal._viewStatus.Text = "";
                 await Auth.Login("teste", "senha1");
             });
-            EsperarAte(() => FormPrincipal._viewStatus.Text == "Arquivos atualizados");
+            EsperarAte(() => FormPrincipal._viewStatus.Text == "Arquivos atualizados" && !APP.APP._consultarAgora);
         }
 
         public static void Sair()

@@ -26,6 +26,7 @@ namespace SyncPlus.Tests
         public void Consultar_BaixaSoOQueMudou()
         {
             Entrar();
+            Executar(() => Auth.ConsultarArquivos());
             File.WriteAllText(Baixado("A\\a _ bloco 01.mp3"), "alterado");
             int antesA = Registros("Arquivo atualizado: A\\a _ bloco 01.mp3");
             int antesB = Registros("Arquivo atualizado: B\\b _ bloco 01.mp3");
