@@ -60,7 +60,7 @@ namespace SyncPlus
 
         private async void btnSalvar_Click(object sender, EventArgs e)
         {
-            string conteudos = JsonConvert.SerializeObject(LerNos(lista.Nodes));
+            string conteudos = new TreeViewItem("", LerNos(lista.Nodes)).JSon();
 
             Data.SetConteudo(conteudos);
             await Auth.SetConteudo(conteudos);

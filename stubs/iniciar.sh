@@ -12,9 +12,12 @@ mono "$raiz/stubs/Servidor/bin/Debug/net48/Servidor.exe" "$porta" "$raiz/stubs/d
 servidor=$!
 trap 'kill $servidor 2>/dev/null' EXIT
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
-  export DISPLAY=:99
-  sleep 1
+  tela=$(mktemp)
+  Xvfb -displayfd 3 -screen 0 1024x768x24 3>"$tela" >/dev/null 2>&1 &
+  xvfb=$!
+  trap 'kill $servidor $xvfb 2>/dev/null; rm -f "$tela"' EXIT
+  for _ in $(seq 50); do [ -s "$tela" ] && break; sleep 0.2; done
+  export DISPLAY=":$(cat "$tela")"
 fi
 sleep 1
 cd "$saida"
