@@ -91,14 +91,14 @@ namespace SyncPlus.Tests
         {
             Entrar();
             File.Delete(Baixado("A\\a _ bloco 01.mp3"));
-            string agora = DateTime.Now.ToString("HH:mm");
+            DateTime agora = DateTime.Now;
             Executar(() =>
             {
                 Visual.abrirHorario();
                 Controle<CheckBox>(Sync.FormHorario, "checkStatus").Checked = true;
                 Controle<CheckBox>(Sync.FormHorario, "checkH1").Checked = true;
-                Controle<DateTimePicker>(Sync.FormHorario, "horaH1I").Value = DateTime.Now;
-                Controle<DateTimePicker>(Sync.FormHorario, "horaH1F").Value = DateTime.Now;
+                Controle<DateTimePicker>(Sync.FormHorario, "horaH1I").Value = agora;
+                Controle<DateTimePicker>(Sync.FormHorario, "horaH1F").Value = agora;
                 Controle<Button>(Sync.FormHorario, "btnSalvar").PerformClick();
                 return Task.CompletedTask;
             });
@@ -112,7 +112,7 @@ namespace SyncPlus.Tests
                 return Task.CompletedTask;
             });
 
-            Assert.Equal(agora, salvo.h1_i);
+            Assert.Equal(agora.ToString("HH:mm"), salvo.h1_i);
             Assert.Equal(1, salvo.status);
             Assert.False(consultou);
             Assert.Equal("Sincronização aguardando horário configurado", FormPrincipal._viewMensagem.Text);
