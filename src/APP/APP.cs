@@ -90,7 +90,8 @@ namespace SyncPlus.APP
                     Visual.AtualizarProgressoLista(_totalArquivosAtual);
 
                     int separador = arquivo.destino.LastIndexOf('\\');
-                    if (separador < 0 || !_listaSelecionados.Contains(arquivo.destino.Substring(0, separador)))
+                    string pasta = separador < 0 ? null : arquivo.destino.Substring(0, separador);
+                    if (pasta == null || !_listaSelecionados.Contains(pasta))
                         continue;
 
                     string filepath = _path + "\\" + arquivo.destino;
@@ -99,7 +100,7 @@ namespace SyncPlus.APP
                         continue;
 
                     Visual.UpdateProgressStatus(100 * _totalArquivosAtual / _totalArquivos, "Baixando " + arquivo.destino);
-                    Directory.CreateDirectory(_path + "\\" + arquivo.destino.Substring(0, separador));
+                    Directory.CreateDirectory(_path + "\\" + pasta);
 
                     if (await Download.DownloadArquivoAsync(arquivo, filepath))
                     {

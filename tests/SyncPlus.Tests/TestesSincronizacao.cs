@@ -39,18 +39,24 @@ namespace SyncPlus.Tests
             Assert.Equal(100, FormPrincipal._progressoConta.Value);
         }
 
-        [Fact]
-        public void SincronizacaoSeletiva_ConteudoDesmarcadoNaoEBaixado()
+        /// <summary>Marks content B in the Sincronização Seletiva window and saves it.</summary>
+        static void SalvarSelecaoDeB(bool marcado)
         {
-            Entrar();
             Executar(() =>
             {
                 Visual.abrirConteudos();
-                FormConteudo.lista.Nodes.Cast<TreeNode>().Single(n => n.Text == "B").Checked = false;
+                FormConteudo.lista.Nodes.Cast<TreeNode>().Single(n => n.Text == "B").Checked = marcado;
                 Controle<Button>(Sync.FormConteudo, "btnSalvar").PerformClick();
                 return Task.CompletedTask;
             });
             EsperarAte(() => !Sync.FormConteudo.Visible);
+        }
+
+        [Fact]
+        public void SincronizacaoSeletiva_ConteudoDesmarcadoNaoEBaixado()
+        {
+            Entrar();
+            SalvarSelecaoDeB(false);
             File.Delete(Baixado("A\\a _ bloco 01.mp3"));
             File.Delete(Baixado("B\\b _ bloco 01.mp3"));
 
@@ -61,14 +67,7 @@ namespace SyncPlus.Tests
             Assert.True(File.Exists(Baixado("A\\a _ bloco 01.mp3")));
             Assert.False(File.Exists(Baixado("B\\b _ bloco 01.mp3")));
 
-            Executar(() =>
-            {
-                Visual.abrirConteudos();
-                FormConteudo.lista.Nodes.Cast<TreeNode>().Single(n => n.Text == "B").Checked = true;
-                Controle<Button>(Sync.FormConteudo, "btnSalvar").PerformClick();
-                return Task.CompletedTask;
-            });
-            EsperarAte(() => !Sync.FormConteudo.Visible);
+            SalvarSelecaoDeB(true);
         }
 
         [Fact]
