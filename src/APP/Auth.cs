@@ -263,6 +263,7 @@ namespace SyncPlus.APP
             }
             catch (Exception)
             {
+                resposta = null;
                 Mensagem.NotificarWindows("O aplicativo não foi capaz de se conectar ao servidor.\nA aplicação será fechada e você pode abrir novamente em instantes, se o erro persistir entre em contato conosco.", "Oops, houve um erro", "warning");
                 
             }
@@ -334,6 +335,7 @@ namespace SyncPlus.APP
             }
             catch
             {
+                resposta = null;
                 Mensagem.NotificarWindows("O aplicativo não foi capaz de se conectar ao servidor.\nA aplicação será fechada e você pode abrir novamente em instantes, se o erro persistir entre em contato conosco.", "Oops, houve um erro", "warning");
             }
 
@@ -559,7 +561,7 @@ namespace SyncPlus.APP
                 }
                 catch (Exception)
                 {
-
+                    resposta = null;
                 }
                 finally
                 {

@@ -5,6 +5,7 @@ using SyncPlus.APP.classes.interfaces;
 using SyncPlus.APP.plugins;
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -40,6 +41,11 @@ namespace SyncPlus.Tests
 
             Assert.Equal("último", FormRegistro.grade.Rows[0].Cells["Registro"].Value);
             Assert.Equal(Data.GetRegistros().Rows.Count, FormRegistro.grade.Rows.Count);
+
+            // Entries go through one connection: the data file is held open once, not once a call.
+            Executar(() => { for (int i = 0; i < 50; i++) Data.AddRegistro("entrada " + i); return Task.CompletedTask; });
+            Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { RedirectStandardOutput = true, UseShellExecute = false });
+            Assert.Equal(1, ls.StandardOutput.ReadToEnd().Split('\n').Count(l => l.EndsWith("data.dbf")));
         }
 
         [Fact]

@@ -48,6 +48,18 @@ namespace SyncPlus.Tests
             Assert.IsType<FormEntrar>(Sync.AppControl.MainForm);
             Assert.False(APP.APP.StatusAcesso);
             Assert.Null(Data.getUsuario());
+
+            // An error page from the auth URL, after the setup answer, signs out as well.
+            Entrar();
+            Executar(async () =>
+            {
+                await Auth.LoaderUrls();
+                Auth._urlAuthCF = Servidor.Url + "fora_do_ar/";
+                await Auth.CheckAuth();
+            });
+
+            Assert.IsType<FormEntrar>(Sync.AppControl.MainForm);
+            Assert.False(APP.APP.StatusAcesso);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using SyncPlus.APP.classes;
 using SyncPlus.APP.classes.interfaces;
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,10 +53,24 @@ namespace SyncPlus.Tests
             EsperarAte(() => !Sync.FormConteudo.Visible);
         }
 
+        /// <summary>Runs sql on the program's data file, with @usuario another user's id.</summary>
+        static object OutroUsuario(string sql)
+        {
+            using (SQLiteConnection db = new SQLiteConnection("Data Source=" + Path.Combine(Pasta, "data.dbf")))
+            {
+                db.Open();
+                SQLiteCommand com = db.CreateCommand();
+                com.CommandText = sql;
+                com.Parameters.AddWithValue("@usuario", "88");
+                return com.ExecuteScalar();
+            }
+        }
+
         [Fact]
         public void SincronizacaoSeletiva_ConteudoDesmarcadoNaoEBaixado()
         {
             Entrar();
+            OutroUsuario("INSERT OR REPLACE INTO conteudos(usuario, conteudo) values (@usuario, '[]')");
             SalvarSelecaoDeB(false);
             File.Delete(Baixado("A\\a _ bloco 01.mp3"));
             File.Delete(Baixado("B\\b _ bloco 01.mp3"));
@@ -66,6 +81,7 @@ namespace SyncPlus.Tests
             Assert.Equal(new[] { "A" }, APP.APP._listaSelecionados);
             Assert.True(File.Exists(Baixado("A\\a _ bloco 01.mp3")));
             Assert.False(File.Exists(Baixado("B\\b _ bloco 01.mp3")));
+            Assert.Equal(1L, OutroUsuario("SELECT COUNT(*) FROM conteudos WHERE usuario = @usuario"));
 
             SalvarSelecaoDeB(true);
         }

@@ -122,13 +122,16 @@ namespace SyncPlus.APP.classes
         }
 
         /// <summary>
-        /// Each call replaces db with a newly opened connection, and every query in this class goes
+        /// The first call opens db and later calls reuse it, and every query in this class goes
         /// through it.
         /// </summary>
         static SQLiteConnection Start()
         {
-            db = new SQLiteConnection("Data Source=" + db_arquivo + "; Version=3;", true);
-            db.Open();
+            if (db == null)
+            {
+                db = new SQLiteConnection("Data Source=" + db_arquivo + "; Version=3;", true);
+                db.Open();
+            }
             return db;
         }
         public static bool CriarBanco()
@@ -200,7 +203,8 @@ namespace SyncPlus.APP.classes
                 {
                     // Runs before the insert because conteudos.usuario is the primary key. A
                     // second row for the same user would fail the insert.
-                    com.CommandText = "DELETE FROM conteudos LIMIT 100";
+                    com.CommandText = "DELETE FROM conteudos WHERE usuario = @usuario LIMIT 100";
+                    com.Parameters.AddWithValue("@usuario", acesso.usuario);
                     com.ExecuteNonQuery();
                 }
                 using (SQLiteCommand com = Start().CreateCommand())

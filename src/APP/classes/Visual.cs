@@ -169,12 +169,15 @@ namespace SyncPlus.APP.classes
             await FormPrincipal.LoaderAsync();
         }
         /// <summary>
-        /// A new login form is created each time.
+        /// A new login form is created each time, and the previous one is disposed once it is no
+        /// longer the main form.
         /// </summary>
         public static void exibirLogin()
         {
+            Form anterior = Sync.FormEntrar;
             Sync.FormEntrar = new FormEntrar();
             Sync.AppControl.MainForm = Sync.FormEntrar;
+            anterior?.Dispose();
             
             Sync.FormLoader.Hide();
             Sync.FormEntrar.Show();
@@ -204,7 +207,7 @@ namespace SyncPlus.APP.classes
         }
         public static void fecharRegistros()
         {
-            Sync.FormRegistro.Hide();
+            Sync.FormRegistro.Close();
         }
 
         public static void ExibirPlay()
