@@ -15,25 +15,25 @@ namespace SyncPlus
 
         private void InitializeComponent()
         {
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.imgBanner = new System.Windows.Forms.PictureBox();
             this.labelUsuario = new System.Windows.Forms.Label();
             this.txtUsuario = new System.Windows.Forms.TextBox();
             this.labelSenha = new System.Windows.Forms.Label();
             this.txtSenha = new System.Windows.Forms.TextBox();
             this.btnEntrar = new System.Windows.Forms.Button();
             this.progressoLogin = new System.Windows.Forms.ProgressBar();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgBanner)).BeginInit();
             this.SuspendLayout();
             // 
-            // pictureBox1
+            // imgBanner
             // 
-            this.pictureBox1.Image = global::SyncPlus.Properties.Resources.banner2;
-            this.pictureBox1.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(400, 120);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 0;
-            this.pictureBox1.TabStop = false;
+            this.imgBanner.Image = global::SyncPlus.Properties.Resources.banner2;
+            this.imgBanner.Location = new System.Drawing.Point(0, 0);
+            this.imgBanner.Name = "imgBanner";
+            this.imgBanner.Size = new System.Drawing.Size(400, 120);
+            this.imgBanner.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.imgBanner.TabIndex = 0;
+            this.imgBanner.TabStop = false;
             // 
             // labelUsuario
             // 
@@ -100,7 +100,7 @@ namespace SyncPlus
             this.Controls.Add(this.labelSenha);
             this.Controls.Add(this.txtUsuario);
             this.Controls.Add(this.labelUsuario);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.imgBanner);
             this.Font = new System.Drawing.Font("Segoe UI", 8.25F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = global::SyncPlus.Properties.Resources.icone1;
@@ -108,12 +108,12 @@ namespace SyncPlus
             this.Name = "FormEntrar";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VelraZo Sync - Entrar";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgBanner)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox imgBanner;
         private System.Windows.Forms.Label labelUsuario;
         private System.Windows.Forms.TextBox txtUsuario;
         private System.Windows.Forms.Label labelSenha;

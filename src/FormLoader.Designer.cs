@@ -15,20 +15,20 @@ namespace SyncPlus
 
         private void InitializeComponent()
         {
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.imgBanner = new System.Windows.Forms.PictureBox();
             this.progressoLoader = new System.Windows.Forms.ProgressBar();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgBanner)).BeginInit();
             this.SuspendLayout();
             // 
-            // pictureBox1
+            // imgBanner
             // 
-            this.pictureBox1.Image = global::SyncPlus.Properties.Resources.banner2;
-            this.pictureBox1.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(400, 120);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 0;
-            this.pictureBox1.TabStop = false;
+            this.imgBanner.Image = global::SyncPlus.Properties.Resources.banner2;
+            this.imgBanner.Location = new System.Drawing.Point(0, 0);
+            this.imgBanner.Name = "imgBanner";
+            this.imgBanner.Size = new System.Drawing.Size(400, 120);
+            this.imgBanner.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.imgBanner.TabIndex = 0;
+            this.imgBanner.TabStop = false;
             // 
             // progressoLoader
             // 
@@ -43,18 +43,18 @@ namespace SyncPlus
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(400, 130);
             this.Controls.Add(this.progressoLoader);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.imgBanner);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = global::SyncPlus.Properties.Resources.icone1;
             this.Name = "FormLoader";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VelraZo Sync";
             this.Shown += new System.EventHandler(this.FormLoader_Shown);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgBanner)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox imgBanner;
         private System.Windows.Forms.ProgressBar progressoLoader;
     }
 }

@@ -30,31 +30,31 @@ namespace SyncPlus
             this.btnAtendimento = new System.Windows.Forms.Button();
             this.gMensagem = new System.Windows.Forms.GroupBox();
             this.viewMensagem = new System.Windows.Forms.TextBox();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.gDefinicoes = new System.Windows.Forms.GroupBox();
             this.viewPath = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_arquivo = new System.Windows.Forms.Label();
             this.radioData1 = new System.Windows.Forms.RadioButton();
             this.radioData0 = new System.Windows.Forms.RadioButton();
-            this.label_usuario = new System.Windows.Forms.Label();
-            this.button2 = new System.Windows.Forms.Button();
+            this.label_pasta = new System.Windows.Forms.Label();
+            this.btnPath = new System.Windows.Forms.Button();
             this.btnAbrirPasta = new System.Windows.Forms.Button();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.img_Painel = new System.Windows.Forms.PictureBox();
             this.tooltip_semData = new System.Windows.Forms.ToolTip(this.components);
             this.tooltip_comData = new System.Windows.Forms.ToolTip(this.components);
             this.progressoConta = new System.Windows.Forms.ProgressBar();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.btnSitePlanos = new System.Windows.Forms.PictureBox();
             this.btn_personalizar_conteudo = new System.Windows.Forms.Button();
             this.btn_Registro = new System.Windows.Forms.Button();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.gConteudo = new System.Windows.Forms.GroupBox();
             this.btnHorario = new System.Windows.Forms.Button();
             this.gID.SuspendLayout();
             this.gStatus.SuspendLayout();
             this.gAtendimento.SuspendLayout();
             this.gMensagem.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-            this.groupBox4.SuspendLayout();
+            this.gDefinicoes.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.img_Painel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSitePlanos)).BeginInit();
+            this.gConteudo.SuspendLayout();
             this.SuspendLayout();
             // 
             // iconeNotificacao
@@ -211,24 +211,24 @@ namespace SyncPlus
             this.viewMensagem.Size = new System.Drawing.Size(360, 17);
             this.viewMensagem.TabIndex = 0;
             // 
-            // groupBox3
+            // gDefinicoes
             // 
-            this.groupBox3.Controls.Add(this.viewPath);
-            this.groupBox3.Controls.Add(this.label1);
-            this.groupBox3.Controls.Add(this.radioData1);
-            this.groupBox3.Controls.Add(this.radioData0);
-            this.groupBox3.Controls.Add(this.label_usuario);
-            this.groupBox3.Controls.Add(this.button2);
-            this.groupBox3.Controls.Add(this.btnAbrirPasta);
-            this.groupBox3.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
-            this.groupBox3.Location = new System.Drawing.Point(9, 162);
-            this.groupBox3.Margin = new System.Windows.Forms.Padding(0, 10, 10, 0);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
-            this.groupBox3.Size = new System.Drawing.Size(350, 150);
-            this.groupBox3.TabIndex = 1;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "Definições";
+            this.gDefinicoes.Controls.Add(this.viewPath);
+            this.gDefinicoes.Controls.Add(this.label_arquivo);
+            this.gDefinicoes.Controls.Add(this.radioData1);
+            this.gDefinicoes.Controls.Add(this.radioData0);
+            this.gDefinicoes.Controls.Add(this.label_pasta);
+            this.gDefinicoes.Controls.Add(this.btnPath);
+            this.gDefinicoes.Controls.Add(this.btnAbrirPasta);
+            this.gDefinicoes.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
+            this.gDefinicoes.Location = new System.Drawing.Point(9, 162);
+            this.gDefinicoes.Margin = new System.Windows.Forms.Padding(0, 10, 10, 0);
+            this.gDefinicoes.Name = "gDefinicoes";
+            this.gDefinicoes.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
+            this.gDefinicoes.Size = new System.Drawing.Size(350, 150);
+            this.gDefinicoes.TabIndex = 1;
+            this.gDefinicoes.TabStop = false;
+            this.gDefinicoes.Text = "Definições";
             // 
             // viewPath
             // 
@@ -238,16 +238,16 @@ namespace SyncPlus
             this.viewPath.Size = new System.Drawing.Size(245, 27);
             this.viewPath.TabIndex = 11;
             // 
-            // label1
+            // label_arquivo
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Segoe UI", 9.5F);
-            this.label1.Location = new System.Drawing.Point(152, 95);
-            this.label1.Margin = new System.Windows.Forms.Padding(0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(113, 17);
-            this.label1.TabIndex = 10;
-            this.label1.Text = "Nome do Arquivo";
+            this.label_arquivo.AutoSize = true;
+            this.label_arquivo.Font = new System.Drawing.Font("Segoe UI", 9.5F);
+            this.label_arquivo.Location = new System.Drawing.Point(152, 95);
+            this.label_arquivo.Margin = new System.Windows.Forms.Padding(0);
+            this.label_arquivo.Name = "label_arquivo";
+            this.label_arquivo.Size = new System.Drawing.Size(113, 17);
+            this.label_arquivo.TabIndex = 10;
+            this.label_arquivo.Text = "Nome do Arquivo";
             // 
             // radioData1
             // 
@@ -275,28 +275,28 @@ namespace SyncPlus
             this.radioData0.Click += new System.EventHandler(this.radioData0_CheckedClick);
             this.radioData0.MouseHover += new System.EventHandler(this.radioData0_MouseHover);
             // 
-            // label_usuario
+            // label_pasta
             // 
-            this.label_usuario.AutoSize = true;
-            this.label_usuario.Font = new System.Drawing.Font("Segoe UI", 9.5F);
-            this.label_usuario.Location = new System.Drawing.Point(10, 31);
-            this.label_usuario.Margin = new System.Windows.Forms.Padding(0);
-            this.label_usuario.Name = "label_usuario";
-            this.label_usuario.Size = new System.Drawing.Size(89, 17);
-            this.label_usuario.TabIndex = 7;
-            this.label_usuario.Text = "Pasta destino:";
+            this.label_pasta.AutoSize = true;
+            this.label_pasta.Font = new System.Drawing.Font("Segoe UI", 9.5F);
+            this.label_pasta.Location = new System.Drawing.Point(10, 31);
+            this.label_pasta.Margin = new System.Windows.Forms.Padding(0);
+            this.label_pasta.Name = "label_pasta";
+            this.label_pasta.Size = new System.Drawing.Size(89, 17);
+            this.label_pasta.TabIndex = 7;
+            this.label_pasta.Text = "Pasta destino:";
             // 
-            // button2
+            // btnPath
             // 
-            this.button2.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
-            this.button2.Location = new System.Drawing.Point(260, 51);
-            this.button2.Margin = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(80, 29);
-            this.button2.TabIndex = 5;
-            this.button2.Text = "Alterar";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.btnPath_Click);
+            this.btnPath.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
+            this.btnPath.Location = new System.Drawing.Point(260, 51);
+            this.btnPath.Margin = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.btnPath.Name = "btnPath";
+            this.btnPath.Size = new System.Drawing.Size(80, 29);
+            this.btnPath.TabIndex = 5;
+            this.btnPath.Text = "Alterar";
+            this.btnPath.UseVisualStyleBackColor = true;
+            this.btnPath.Click += new System.EventHandler(this.btnPath_Click);
             // 
             // btnAbrirPasta
             // 
@@ -310,17 +310,17 @@ namespace SyncPlus
             this.btnAbrirPasta.UseVisualStyleBackColor = true;
             this.btnAbrirPasta.Click += new System.EventHandler(this.AbrirPasta);
             // 
-            // pictureBox1
+            // img_Painel
             // 
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = global::SyncPlus.Properties.Resources.painel;
-            this.pictureBox1.Location = new System.Drawing.Point(408, 271);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(169, 41);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 2;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new System.EventHandler(this.img_Painel_Click);
+            this.img_Painel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.img_Painel.Image = global::SyncPlus.Properties.Resources.painel;
+            this.img_Painel.Location = new System.Drawing.Point(408, 271);
+            this.img_Painel.Name = "img_Painel";
+            this.img_Painel.Size = new System.Drawing.Size(169, 41);
+            this.img_Painel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.img_Painel.TabIndex = 2;
+            this.img_Painel.TabStop = false;
+            this.img_Painel.Click += new System.EventHandler(this.img_Painel_Click);
             // 
             // progressoConta
             // 
@@ -332,17 +332,17 @@ namespace SyncPlus
             this.progressoConta.TabIndex = 5;
             this.progressoConta.Value = 100;
             // 
-            // pictureBox2
+            // btnSitePlanos
             // 
-            this.pictureBox2.Image = global::SyncPlus.Properties.Resources.banner2;
-            this.pictureBox2.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox2.Margin = new System.Windows.Forms.Padding(0);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(650, 145);
-            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox2.TabIndex = 6;
-            this.pictureBox2.TabStop = false;
-            this.pictureBox2.Click += new System.EventHandler(this.btnSitePlanos_Click);
+            this.btnSitePlanos.Image = global::SyncPlus.Properties.Resources.banner2;
+            this.btnSitePlanos.Location = new System.Drawing.Point(0, 0);
+            this.btnSitePlanos.Margin = new System.Windows.Forms.Padding(0);
+            this.btnSitePlanos.Name = "btnSitePlanos";
+            this.btnSitePlanos.Size = new System.Drawing.Size(650, 145);
+            this.btnSitePlanos.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnSitePlanos.TabIndex = 6;
+            this.btnSitePlanos.TabStop = false;
+            this.btnSitePlanos.Click += new System.EventHandler(this.btnSitePlanos_Click);
             // 
             // btn_personalizar_conteudo
             // 
@@ -368,20 +368,20 @@ namespace SyncPlus
             this.btn_Registro.UseVisualStyleBackColor = true;
             this.btn_Registro.Click += new System.EventHandler(this.btn_Registro_Click);
             // 
-            // groupBox4
+            // gConteudo
             // 
-            this.groupBox4.Controls.Add(this.btnHorario);
-            this.groupBox4.Controls.Add(this.btn_Registro);
-            this.groupBox4.Controls.Add(this.btn_personalizar_conteudo);
-            this.groupBox4.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
-            this.groupBox4.Location = new System.Drawing.Point(369, 162);
-            this.groupBox4.Margin = new System.Windows.Forms.Padding(0, 10, 10, 0);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
-            this.groupBox4.Size = new System.Drawing.Size(253, 105);
-            this.groupBox4.TabIndex = 1;
-            this.groupBox4.TabStop = false;
-            this.groupBox4.Text = "Meu Conteúdo";
+            this.gConteudo.Controls.Add(this.btnHorario);
+            this.gConteudo.Controls.Add(this.btn_Registro);
+            this.gConteudo.Controls.Add(this.btn_personalizar_conteudo);
+            this.gConteudo.Font = new System.Drawing.Font("Segoe UI", 9.5F, System.Drawing.FontStyle.Bold);
+            this.gConteudo.Location = new System.Drawing.Point(369, 162);
+            this.gConteudo.Margin = new System.Windows.Forms.Padding(0, 10, 10, 0);
+            this.gConteudo.Name = "gConteudo";
+            this.gConteudo.Padding = new System.Windows.Forms.Padding(10, 10, 10, 0);
+            this.gConteudo.Size = new System.Drawing.Size(253, 105);
+            this.gConteudo.TabIndex = 1;
+            this.gConteudo.TabStop = false;
+            this.gConteudo.Text = "Meu Conteúdo";
             // 
             // btnHorario
             // 
@@ -400,11 +400,11 @@ namespace SyncPlus
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(634, 471);
-            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.btnSitePlanos);
             this.Controls.Add(this.progressoConta);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.groupBox4);
-            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.img_Painel);
+            this.Controls.Add(this.gConteudo);
+            this.Controls.Add(this.gDefinicoes);
             this.Controls.Add(this.gMensagem);
             this.Controls.Add(this.gAtendimento);
             this.Controls.Add(this.gID);
@@ -424,11 +424,11 @@ namespace SyncPlus
             this.gAtendimento.ResumeLayout(false);
             this.gMensagem.ResumeLayout(false);
             this.gMensagem.PerformLayout();
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-            this.groupBox4.ResumeLayout(false);
+            this.gDefinicoes.ResumeLayout(false);
+            this.gDefinicoes.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.img_Painel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSitePlanos)).EndInit();
+            this.gConteudo.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -443,22 +443,22 @@ namespace SyncPlus
         private System.Windows.Forms.GroupBox gAtendimento;
         private System.Windows.Forms.Button btnAtendimento;
         private System.Windows.Forms.GroupBox gMensagem;
-        private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.GroupBox gDefinicoes;
+        private System.Windows.Forms.PictureBox img_Painel;
         private System.Windows.Forms.Button btnAbrirPasta;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnPath;
         private System.Windows.Forms.RadioButton radioData0;
-        private System.Windows.Forms.Label label_usuario;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label_pasta;
+        private System.Windows.Forms.Label label_arquivo;
         private System.Windows.Forms.RadioButton radioData1;
         private System.Windows.Forms.ToolTip tooltip_semData;
         private System.Windows.Forms.ToolTip tooltip_comData;
         private System.Windows.Forms.ProgressBar progressoConta;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox btnSitePlanos;
         private System.Windows.Forms.TextBox viewMensagem;
         private System.Windows.Forms.Button btn_personalizar_conteudo;
         private System.Windows.Forms.Button btn_Registro;
-        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox gConteudo;
         private System.Windows.Forms.Button btn_Pause;
         private System.Windows.Forms.TextBox viewPath;
         private System.Windows.Forms.Button btn_Play;

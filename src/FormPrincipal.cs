@@ -53,7 +53,7 @@ namespace SyncPlus
             _btnPause = btn_Pause;
             _iconeNotificacao = iconeNotificacao;
             _btn_ID = btn_ID;
-            _btnSitePlanos = pictureBox2;
+            _btnSitePlanos = btnSitePlanos;
             
         }
 
