@@ -582,7 +582,6 @@ namespace SyncPlus.APP
         /// Consulta arquivos que devem ser atualizados
         /// 
         /// </summary>
-        [STAThread]
         public async static Task<bool> ConsultarArquivos()
         {
             Horarios hr = Data.getHorarios();
@@ -595,8 +594,7 @@ namespace SyncPlus.APP
                     {
                         bool check = false;
 
-                        DateTime myDateTime = DateTime.Now;
-                        var horario = myDateTime.ToString("HH:mm");
+                        var horario = DateTime.Now.ToString("HH:mm");
 
                         if (hr.h1_status == 1)
                         {

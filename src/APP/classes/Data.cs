@@ -195,8 +195,6 @@ namespace SyncPlus.APP.classes
         /// </summary>
         public static void SetConteudo(string _conteudo)
         {
-            DataTable dt = new DataTable();
-
             try
             {
                 using (SQLiteCommand com = Start().CreateCommand())
@@ -266,8 +264,6 @@ namespace SyncPlus.APP.classes
         }
         public static void SetHorarios(Horarios hr)
         {
-            DataTable dt = new DataTable();
-
             try
             {
                 using (SQLiteCommand com = Start().CreateCommand())

@@ -110,7 +110,7 @@ namespace SyncPlus.APP.classes
                 // Counts are converted to double to avoid integer division. For 3 of 8 files, 37.5
                 // rounds to 38. With zero files the result is NaN or infinity, the conversion
                 // throws, and the bar stays as it was.
-                int pct = System.Convert.ToInt32(((double)APP._totalArquivosAtual / (double)APP._totalArquivos) * 100);
+                int pct = System.Convert.ToInt32(((double)APP._totalArquivosAtual / APP._totalArquivos) * 100);
                 pct = vMinMax(pct);
 
                 FormPrincipal._progressoConta.Invoke(new Action(() => FormPrincipal._progressoConta.Value = pct));

@@ -26,7 +26,7 @@ namespace SyncPlus.APP.classes.interfaces {
         public string hash { get { return _hash; } set { _hash = value; } }
         public int size {
             get { return _size; }
-            set { _size = Convert.ToInt32(value); }
+            set { _size = value; }
         }
 
         public string GetString() { 

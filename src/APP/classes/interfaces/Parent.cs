@@ -15,7 +15,7 @@ namespace SyncPlus.APP.classes.interfaces {
         }
 
         public Parent(int ID, string path) {
-            _id = Convert.ToInt32(ID);
+            _id = ID;
             _path = path;
             // new DateTime() is DateTime.MinValue, so update reads 0001-01-01 00:00:00.
             _update = new DateTime().ToString("yyyy-MM-dd HH:mm:ss");
